@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class LootItem : MonoBehaviour {
+    // loot item from bags, box, corpses etc
+    public bool isInf;
+    public CraftingIngredient[] whatToLoot = new CraftingIngredient[1];
+    /// <summary>
+    /// True while the player is inside this trigger, so repeated enter or exit events do not toggle
+    /// the loot button twice.
+    /// </summary>
+    private bool b;
+
+    void Start()
+    {
+        // Set at runtime, so any tag chosen in the inspector is replaced.
+        gameObject.tag = "Loot";
+    }
+
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.CompareTag("Player") && !b)
+        {
+            b = true;
+            GameController.Instance.btnLoot.SetActive(true);
+            GameController.Instance.currentLootItem = this;
+        }
+    }
+
+    /// <summary>
+    /// Leaving clears the shared target even if another loot trigger set it more recently.
+    /// </summary>
+    void OnTriggerExit(Collider col)
+    {
+        if (col.CompareTag("Player") && b)
+        {
+            b = false;
+            GameController.Instance.btnLoot.SetActive(false);
+            GameController.Instance.currentLootItem = null;
+        }
+    }
+}
