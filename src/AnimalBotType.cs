@@ -1,0 +1,5 @@
+public enum AnimalBotType {
+    Land,
+    Fish,
+    Bird
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class InventoryItem : MonoBehaviour {
+    public ItemType type;
+}

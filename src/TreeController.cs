@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TreeController : MonoBehaviour {
+    public int treeHealth;
+    public int treeHealthMax;
+    public Loot loot;
+}
