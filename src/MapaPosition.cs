@@ -15,7 +15,7 @@ public class MapaPosition : MonoBehaviour {
     public float kx = -0.54473686f;
     public float ky = 0.54210526f;
 
-    void Start()
+    void Awake()
     {
         tr = transform;
         // Overwrites any player transform assigned in the inspector.

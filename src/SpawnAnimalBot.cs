@@ -161,6 +161,7 @@ public class SpawnAnimalBot : MonoBehaviour {
                         }
 
                         bots.Add(g);
+                        Bots.Add(g);
                     }
                 }
             }

@@ -54,6 +54,7 @@ public class UnderwaterCamera : MonoBehaviour
 
             foreach(GameObject obj in barOxygenObjects)
             {
+                obj.SetActive(true);
             }
         }
 
@@ -70,6 +71,7 @@ public class UnderwaterCamera : MonoBehaviour
             isUnder = false;
             foreach (GameObject obj in barOxygenObjects)
             {
+                obj.SetActive(false);
             }
         }
     }
