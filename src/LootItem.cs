@@ -27,13 +27,14 @@ public class LootItem : MonoBehaviour {
     }
 
     /// <summary>
-    /// Leaving clears the shared target even if another loot trigger set it more recently.
+    /// Leaving clears the shared target only while this trigger still holds it.
     /// </summary>
     void OnTriggerExit(Collider col)
     {
         if (col.CompareTag("Player") && b)
         {
             b = false;
+            if (GameController.Instance.currentLootItem != this) return;
             GameController.Instance.btnLoot.SetActive(false);
             GameController.Instance.currentLootItem = null;
         }

@@ -130,23 +130,22 @@ public class SpawnAnimalBot : MonoBehaviour {
 
                         if (animalBotType == AnimalBotType.Fish) //instantiate fish
                         {
+                            // Height is from 3 below the point to 2 below the water.
                             // Yaw is an int in 0..358 degrees because the max is excluded.
-                            g = Instantiate(Resources.Load("SiberiaBots/" + fishPrefabNames[Random.Range(0, fishPrefabNames.Length)]), transform.position + new Vector3(0, Random.Range(transform.position.y+2, -3), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
+                            g = Instantiate(Resources.Load("SiberiaBots/" + fishPrefabNames[Random.Range(0, fishPrefabNames.Length)]), transform.position + new Vector3(0, Random.Range(wtrtr.position.y - transform.position.y - 2, -3), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
                                                                                                                     
                             //move fish slightly bellow the water surface to avoid garbage bots above the water
                         }
 
                         else if (animalBotType == AnimalBotType.Land) //instantiate land bots
                         {
-                            // The offset includes the point's own height, so the spawn height is
-                            // 2y+1. A point at y 10 spawns at 21.
-                            g = Instantiate(Resources.Load("SiberiaBots/" + prefabNames[Random.Range(0, prefabNames.Length)]), transform.position + new Vector3(0,transform.position.y+1,0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
+                            // One above the point: a point at y 10 spawns at 11.
+                            g = Instantiate(Resources.Load("SiberiaBots/" + prefabNames[Random.Range(0, prefabNames.Length)]), transform.position + new Vector3(0,1,0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
                         }
                         else if (animalBotType == AnimalBotType.Bird) //spawn birds
                         {
-                            // The height is 2y plus 5..10. A point at y 10 spawns between 25 and
-                            // 30.
-                            g = Instantiate(Resources.Load("SiberiaBots/" + birdPrefabNames[Random.Range(0, birdPrefabNames.Length)]), transform.position + new Vector3(0, transform.position.y + Random.Range(5f,10f), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
+                            // 5..10 above the point: a point at y 10 spawns between 15 and 20.
+                            g = Instantiate(Resources.Load("SiberiaBots/" + birdPrefabNames[Random.Range(0, birdPrefabNames.Length)]), transform.position + new Vector3(0, Random.Range(5f,10f), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
                         }
 
                         // Destroying the spawn point also destroys its bots.

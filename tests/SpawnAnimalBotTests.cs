@@ -1,10 +1,11 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class SpawnAnimalBotTests : Scene {
-    static void World(float playerX) {
+    static void World(float playerX, float waterY = 0) {
         Make("FPSController", playerX);
-        Make("WaterProDaytime");
+        Make("WaterProDaytime", 0, waterY);
         foreach (var name in new[] { "BotBoar", "BotWolf", "BotBear", "BotFish", "BotBird" }) {
             var prefab = new GameObject(name);
             Engine.Register("SiberiaBots/" + name, prefab);
@@ -27,11 +28,11 @@ public class SpawnAnimalBotTests : Scene {
         Frames(1, 1.1f);
         var boar = Assert.Single(land.bots);
         Assert.Contains(boar.name, new[] { "BotBoar(Clone)", "BotWolf(Clone)", "BotBear(Clone)" });
-        Assert.Equal(21f, boar.transform.position.y);
+        Assert.Equal(11f, boar.transform.position.y);
         Assert.Same(land, boar.GetComponent<AnimalBotController>().parentSpawnPoint);
         var birdBot = Assert.Single(bird.bots);
         Assert.Equal("BotBird(Clone)", birdBot.name);
-        Assert.InRange(birdBot.transform.position.y, 25f, 30f);
+        Assert.InRange(birdBot.transform.position.y, 15f, 20f);
         Assert.Equal(2, SpawnAnimalBot.Bots.Count);
     }
 
@@ -49,12 +50,11 @@ public class SpawnAnimalBotTests : Scene {
     [Fact]
     public void TheCapCountsTheBotsOfEveryPoint() {
         World(100);
-        var a = Point(10);
-        var b = Point(10);
-        a.maxBotsInSpawnPoint = b.maxBotsInSpawnPoint = 3;
+        var points = new[] { Point(10), Point(10), Point(10), Point(10) };
+        foreach (var point in points) point.maxBotsInSpawnPoint = 3;
         Frames(5, 1.1f);
         Assert.Equal(3, SpawnAnimalBot.Bots.Count);
-        Assert.Equal(3, a.bots.Count + b.bots.Count);
+        Assert.Equal(3, points.Sum(point => point.bots.Count));
     }
 
     [Fact]
@@ -66,11 +66,16 @@ public class SpawnAnimalBotTests : Scene {
     }
 
     [Fact]
-    public void APointBelowTheWaterSpawnsFish() {
-        World(100);
-        var point = Point(-5);
-        Frames(1, 1.1f);
-        Assert.Equal(AnimalBotType.Fish, point.animalBotType);
-        Assert.Equal("BotFish(Clone)", Assert.Single(point.bots).name);
+    public void APointBelowTheWaterSpawnsFishBelowTheSurface() {
+        for (int i = 0; i < 40; i++) {
+            Engine.Clear();
+            World(100, 20);
+            var point = Point(10);
+            Frames(1, 1.1f);
+            Assert.Equal(AnimalBotType.Fish, point.animalBotType);
+            var fish = Assert.Single(point.bots);
+            Assert.Equal("BotFish(Clone)", fish.name);
+            Assert.InRange(fish.transform.position.y, 7f, 18f);
+        }
     }
 }
