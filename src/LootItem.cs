@@ -8,7 +8,7 @@ public class LootItem : MonoBehaviour {
     /// True while the player is inside this trigger, so repeated enter or exit events do not toggle
     /// the loot button twice.
     /// </summary>
-    private bool b;
+    private bool playerInside;
 
     void Start()
     {
@@ -18,9 +18,9 @@ public class LootItem : MonoBehaviour {
 
     void OnTriggerEnter(Collider col)
     {
-        if (col.CompareTag("Player") && !b)
+        if (col.CompareTag("Player") && !playerInside)
         {
-            b = true;
+            playerInside = true;
             GameController.Instance.btnLoot.SetActive(true);
             GameController.Instance.currentLootItem = this;
         }
@@ -31,9 +31,9 @@ public class LootItem : MonoBehaviour {
     /// </summary>
     void OnTriggerExit(Collider col)
     {
-        if (col.CompareTag("Player") && b)
+        if (col.CompareTag("Player") && playerInside)
         {
-            b = false;
+            playerInside = false;
             if (GameController.Instance.currentLootItem != this) return;
             GameController.Instance.btnLoot.SetActive(false);
             GameController.Instance.currentLootItem = null;

@@ -57,10 +57,10 @@ public class SpawnAnimalBot : MonoBehaviour {
 
         }
 
-    Transform pltr;
-    Transform wtrtr;
+    Transform playerTransform;
+    Transform waterTransform;
     public AnimalBotType animalBotType;
-    float d, md; //distance
+    float d, nearestBotDistance; //distance
     float t;
     GameObject g;
     int rnd;
@@ -71,13 +71,13 @@ public class SpawnAnimalBot : MonoBehaviour {
         Destroy(GetComponent<MeshRenderer>());
         Destroy(GetComponent<MeshFilter>());
 
-        pltr = GameObject.Find(playerObjectName).transform;
-        wtrtr = GameObject.Find(waterObjectName).transform;
+        playerTransform = GameObject.Find(playerObjectName).transform;
+        waterTransform = GameObject.Find(waterObjectName).transform;
         bots = new List<GameObject>();
         if(Bots.Count > 0){Bots.Clear();}
 
         // A point below the water object's height becomes Fish whatever type the inspector sets.
-        if (transform.position.y < wtrtr.position.y) //spawn fish in underwater
+        if (transform.position.y < waterTransform.position.y) //spawn fish in underwater
         {animalBotType = AnimalBotType.Fish;}
     }
 
@@ -98,7 +98,7 @@ public class SpawnAnimalBot : MonoBehaviour {
         rnd = Random.Range(1, 100);
         if (rnd <= randomInstancePercent) //random probability to instantiate the object if checked
         {
-            d = Vector3.Distance(pltr.position, transform.position); //distance to the player
+            d = Vector3.Distance(playerTransform.position, transform.position); //distance to the player
 
             // Both bounds are strict, so a distance of exactly 70 or 180 spawns nothing.
             if (d > minInstanceDistance && d < maxInstanceDistance)  //if distance between Min and Max, object will be instantiated
@@ -111,8 +111,9 @@ public class SpawnAnimalBot : MonoBehaviour {
                 if (allBotsCount < maxBotsInSpawnPoint) //if there are minimum bots 
                 {
                     #region//find the nearest bot, to check in next step if bot can be spawned to this instance point
-                    // Sentinel value: with no own bots md stays above 8, so spawning goes ahead.
-                    md = 99999f;
+                    // Sentinel value: with no own bots nearestBotDistance stays above 8, so spawning
+                    // goes ahead.
+                    nearestBotDistance = 99999f;
 
                     for (int i = 0; i < botsCount; i++)
                     {
@@ -120,19 +121,19 @@ public class SpawnAnimalBot : MonoBehaviour {
 
                         // Distances of 0.001 or less are skipped, so a bot sitting exactly on the
                         // point does not block spawning.
-                        if (d > 0.001f && d < md) //save min distance
-                            md = d;
+                        if (d > 0.001f && d < nearestBotDistance) //save min distance
+                            nearestBotDistance = d;
                     }
                     #endregion 
 
-                    if (md > 8) //instantiate bot only if there is nobody around 
+                    if (nearestBotDistance > 8) //instantiate bot only if there is nobody around 
                     {
 
                         if (animalBotType == AnimalBotType.Fish) //instantiate fish
                         {
                             // Height is from 3 below the point to 2 below the water.
                             // Yaw is an int in 0..358 degrees because the max is excluded.
-                            g = Instantiate(Resources.Load("SiberiaBots/" + fishPrefabNames[Random.Range(0, fishPrefabNames.Length)]), transform.position + new Vector3(0, Random.Range(wtrtr.position.y - transform.position.y - 2, -3), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
+                            g = Instantiate(Resources.Load("SiberiaBots/" + fishPrefabNames[Random.Range(0, fishPrefabNames.Length)]), transform.position + new Vector3(0, Random.Range(waterTransform.position.y - transform.position.y - 2, -3), 0), Quaternion.Euler(new Vector3(0, Random.Range(0, 359), 0))) as GameObject;
                                                                                                                     
                             //move fish slightly bellow the water surface to avoid garbage bots above the water
                         }
